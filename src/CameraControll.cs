@@ -2,6 +2,11 @@ using UnityEngine;
 
 public partial class CameraControll: MonoBehaviour 
 {
+    public float height = 3, distanceBehind = 6, Pitch = 10, locSpeed = 5, rotSpeed = 5;
+    private Transform targetTransform;
+    private Vector3 NewPosition;
+    private Quaternion NewRotation;
+
     /// <summary>
     /// Static, so the first player's car found on this client decides what every camera follows;
     /// null leaves the camera where it is.

@@ -1,0 +1,7 @@
+// Stand-in for Unity's networking.
+namespace UnityEngine.Networking;
+
+public class NetworkBehaviour : MonoBehaviour
+{
+    public bool isLocalPlayer;
+}
