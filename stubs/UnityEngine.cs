@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: only what the scripts call.
+// Stand-in for the Unity engine: only what this code calls.
 global using Vector3 = System.Numerics.Vector3;
 global using Quaternion = System.Numerics.Quaternion;
 using System;
