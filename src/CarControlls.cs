@@ -13,6 +13,7 @@ public partial class CarControlls : MonoBehaviour
 
     void FixedUpdate () 
     {
+        if (!GetComponent<SetupPlayer>().isLocalPlayer) return;
         float localVelocity = rb.velocity.magnitude;
         float localSpeed = localVelocity / MaxSpeed;
 

@@ -60,8 +60,8 @@ public static class Random
 
 public class GameObject
 {
-    internal readonly List<Component> components = [];
-    public readonly Transform transform;
+    internal List<Component> components = [];
+    public Transform transform;
 
     public GameObject() => transform = AddComponent<Transform>();
 

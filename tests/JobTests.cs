@@ -1,4 +1,3 @@
-using System.Numerics;
 using Xunit;
 
 public class JobTests
@@ -17,7 +16,7 @@ public class JobTests
     public void CameraFollowsOnlyTheLocalCar()
     {
         CameraControll.SetTarget(null);
-        Assert.Equal(Vector3.Zero, Example.Play(false).camera);
+        Assert.Equal(default, Example.Play(false, "W"));
         Assert.True(Vector3.Distance(new Vector3(0, 3, -6), Example.Play(true).camera) < 0.01f);
     }
 }
