@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class CameraControll: MonoBehaviour 
+public class CameraControll: MonoBehaviour 
 {
     public float height = 3, distanceBehind = 6, Pitch = 10, locSpeed = 5, rotSpeed = 5;
     private Transform targetTransform;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class CarControlls : MonoBehaviour 
+public class CarControlls : MonoBehaviour 
 {
     public float CarSpeed = 0.5f, MaxSpeed = 20, ReverseFactor = 0.5f, RotationSpeed = 0.1f;
     private Rigidbody rb;
